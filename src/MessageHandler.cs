@@ -193,7 +193,7 @@ public class MessageHandler {
 				iLimitLoginTime = msg.GetInt();
 				messageEvent.OnLogin(result);
 				if(result >= 0)
-					messageEvent.OnServerList(serverList.GetAllServer(), last_server, bind_email, bind_phone);
+					messageEvent.OnServerList(serverList.GetAllServer(), last_server, bind_phone, bind_email);
 			}
 		}else if(type == S2C_LOGOUT){
 			short result = msg.GetShort();
@@ -339,7 +339,7 @@ public class MessageHandler {
 				messageEvent.OnLogin(status);
 				
 				if(status >= 0)
-					messageEvent.OnServerList(serverList.GetAllServer(), last_server_id, bind_email, bind_phone);
+					messageEvent.OnServerList(serverList.GetAllServer(), last_server_id, bind_phone, bind_email);
 			}
 		}
 

@@ -5,6 +5,10 @@ public class NetManager {
 	
 	public static SocketManager socketManager = null;
 	
+	//OnSocketError的服务器类型
+	public const int LOGIN_SERVER = 0;
+	public const int GAME_SERVER = 1;
+	
 	public MessageHandler messageHandler;
 	
 	public static long userid = 0;
