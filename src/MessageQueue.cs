@@ -101,7 +101,7 @@ public class MessageQueue : MonoBehaviour {
 		{
 			len = BitConverter.ToInt32(data, 0);
 			//包头长度不合法 丢弃该数据
-			if (len < 4)
+			if (len < 6)
 			{
 				return;
 			}

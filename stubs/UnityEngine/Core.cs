@@ -26,15 +26,23 @@ namespace UnityEngine
         internal void Invoke(string method)
         {
             MethodInfo m = GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            if (m == null) return;
+            if (m != null) Run(() => m.Invoke(this, null));
+        }
+
+        // As the engine does, an exception in a script is logged and the frame goes on.
+        internal void Run(Action script)
+        {
             try
             {
-                m.Invoke(this, null);
+                script();
             }
             catch (TargetInvocationException e)
             {
-                // As the engine does, an exception in a script is logged and the frame goes on.
                 Debug.Log(e.InnerException.ToString());
+            }
+            catch (Exception e)
+            {
+                Debug.Log(e.ToString());
             }
         }
     }
@@ -101,7 +109,11 @@ namespace UnityEngine
             foreach (MonoBehaviour c in all) c.Invoke("FixedUpdate");
             foreach (MonoBehaviour c in all) c.Invoke("Update");
             GUI.BeginPass();
-            foreach (MonoBehaviour c in all) c.Invoke("OnGUI");
+            foreach (MonoBehaviour c in all)
+            {
+                c.Invoke("OnGUI");
+                c.Run(GUI.DrawWindows);
+            }
             GUI.EndPass();
         }
 

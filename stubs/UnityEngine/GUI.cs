@@ -50,6 +50,7 @@ namespace UnityEngine
             origins.Push(Vector3.zero);
             clips.Push(new Rect(0, 0, Screen.width, Screen.height));
             window = -1;
+            windows.Clear();
             if (click.HasValue) keyboardFocus = null;
         }
 
@@ -108,15 +109,32 @@ namespace UnityEngine
             }
         }
 
+        // As in the engine, a window's function runs after the OnGUI code that placed the window.
         public static Rect Window(int id, Rect clientRect, WindowFunction func, string title, GUIStyle style)
         {
-            int outer = window;
-            window = id;
-            Push(Record("window", clientRect, id.ToString(), style).rect);
-            func(id);
-            Pop();
-            window = outer;
+            Rect s = ToScreen(clientRect);
+            windows.Add(() =>
+            {
+                window = id;
+                Push(Record("window", s, id.ToString(), style).rect);
+                func(id);
+                Pop();
+                window = -1;
+            });
             return clientRect;
+        }
+
+        private static readonly List<System.Action> windows = new List<System.Action>();
+
+        internal static void DrawWindows()
+        {
+            List<System.Action> placed = new List<System.Action>(windows);
+            windows.Clear();
+            origins.Clear();
+            clips.Clear();
+            origins.Push(Vector3.zero);
+            clips.Push(new Rect(0, 0, Screen.width, Screen.height));
+            foreach (System.Action draw in placed) draw();
         }
 
         public static void BringWindowToFront(int windowID)
