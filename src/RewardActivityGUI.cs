@@ -7,12 +7,10 @@ public class RewardActivityGUI : IGUI
 {
     private GUIResource guiRes;
     private GuiData gdata;
-    private bool isLogin;
     private string code = string.Empty;
 
     public RewardActivityGUI(bool isLogin)
     {
-        this.isLogin = isLogin;
     }
 
     public void Init()

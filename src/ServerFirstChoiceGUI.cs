@@ -12,12 +12,10 @@ public class ServerFirstChoiceGUI : IGUI
 
     private GUIResource guiRes;
     private GuiData gdata;
-    private bool isFirst;
     private bool isQuickAccount;
 
     public ServerFirstChoiceGUI(bool isFirst)
     {
-        this.isFirst = isFirst;
     }
 
     public void Init()
