@@ -16,7 +16,7 @@ public class TipsInfoGUI : IGUI
     private GuiData gdata;
     private int id;
     private string text;
-    private Color color;
+    private GUIStyle style = new GUIStyle();
     private float showTime;
     private float startTime;
 
@@ -28,7 +28,7 @@ public class TipsInfoGUI : IGUI
     {
         this.id = (int)GUIType.TIPSINFO;
         this.text = text;
-        this.color = color;
+        SetColor(color);
         this.showTime = closeType == EnumTipsCloseType.TIME_SHORT ? 1.5f : (closeType == EnumTipsCloseType.TIME_LONG ? 5f : 3f);
     }
 
@@ -42,8 +42,15 @@ public class TipsInfoGUI : IGUI
     {
         this.id = (int)GUIType.TIPSINFO1;
         this.text = text;
-        this.color = color;
+        SetColor(color);
         this.showTime = 3f;
+    }
+
+    private void SetColor(Color color)
+    {
+        style.fontSize = 18;
+        style.alignment = TextAnchor.MiddleCenter;
+        style.normal.textColor = color;
     }
 
     public void Init()
@@ -88,10 +95,6 @@ public class TipsInfoGUI : IGUI
 
     private void ShowWindow(int windowID)
     {
-        GUIStyle style = new GUIStyle();
-        style.fontSize = 18;
-        style.alignment = TextAnchor.MiddleCenter;
-        style.normal.textColor = color;
         GUI.DrawTexture(guiRes.rects[1], guiRes.images[1]);
         GUI.Label(guiRes.rects[2], text, style);
     }
