@@ -3,61 +3,23 @@ using UnityEngine;
 /// <summary>
 /// 数字键盘：0-9输入两位数，删除，确定后把数字交给事件，关闭
 /// </summary>
-public class NumberPadGUI : IGUI
+public class NumberPadGUI : GUIWindow
 {
     private const int DELETE = 10;
     private const int CONFIRM = 11;
     private const int CLOSE = 12;
 
-    private GUIResource guiRes;
-    private GuiData gdata;
     private InputAutoUseDrug inputEvent;
     private string title;
     private string number = string.Empty;
 
-    public NumberPadGUI(InputAutoUseDrug inputEvent, string title)
+    public NumberPadGUI(InputAutoUseDrug inputEvent, string title) : base((int)GUIType.NUMBERPAD, "NumberPadGUI", true, true)
     {
         this.inputEvent = inputEvent;
         this.title = title;
     }
 
-    public void Init()
-    {
-        gdata = new GuiData();
-        gdata.id = (int)GUIType.NUMBERPAD;
-        guiRes = new GUIResource("NumberPadGUI", true, 0, 0);
-        gdata.x = (int)guiRes.ox;
-        gdata.y = (int)guiRes.oy;
-        gdata.width = guiRes.width;
-        gdata.height = guiRes.height;
-    }
-
-    public void Open()
-    {
-        gdata.isShow = true;
-    }
-
-    public void Close()
-    {
-        guiRes.Free();
-        guiRes = null;
-        gdata = null;
-    }
-
-    public void Action()
-    {
-    }
-
-    public void Draw()
-    {
-        if (gdata != null && gdata.isShow)
-        {
-            GUI.Window(gdata.id, new Rect(gdata.x, gdata.y, gdata.width, gdata.height), ShowWindow, string.Empty, GUIStyle.none);
-            GUI.BringWindowToFront(gdata.id);
-        }
-    }
-
-    private void ShowWindow(int windowID)
+    protected override void ShowWindow(int windowID)
     {
         GUI.DrawTexture(guiRes.rects[1], guiRes.images[1]);
         GUI.Label(guiRes.rects[2], title, CommonText.str18middleStyles[2]);
@@ -86,25 +48,9 @@ public class NumberPadGUI : IGUI
         }
     }
 
-    public int CurrentClickButton()
+    public override void GUIEvent(int eventType)
     {
-        return 0;
-    }
-
-    public void DrawHintBox(Rect targetposition, bool showme, HintType type)
-    {
-    }
-
-    public GuiData GetGUIData()
-    {
-        return gdata;
-    }
-
-    public void GUIEvent(int eventType)
-    {
-        Control.guiManager.currentGUIStatusType = eventType;
-        if (!gdata.isFocus || !Control.inputManager.GetState()) return;
-        Control.audioManager.PlayUISound("ui/sg_yx_dianji", false);
+        if (!IsClickTaken(eventType)) return;
         if (eventType <= 9)
         {
             if (number.Length < 2)
@@ -127,10 +73,5 @@ public class NumberPadGUI : IGUI
                 inputEvent.SetNumber(int.Parse(number));
             }
         }
-    }
-
-    public void SetFoucs(bool ok)
-    {
-        gdata.isFocus = ok;
     }
 }

@@ -3,60 +3,27 @@ using UnityEngine;
 /// <summary>
 /// 选择服务器界面：每个服务器一个按钮，上次登录的有标记；绑定账号；快速登录的账号可以改为自己的账号
 /// </summary>
-public class ServerFirstChoiceGUI : IGUI
+public class ServerFirstChoiceGUI : GUIWindow
 {
     private const int BINDING = 1;
     private const int MODIFY_QUICK_ACCOUNT = 2;
     //服务器按钮的事件是SERVER加上服务器序号
     private const int SERVER = 10;
 
-    private GUIResource guiRes;
-    private GuiData gdata;
     private bool isQuickAccount;
 
-    public ServerFirstChoiceGUI(bool isFirst)
+    public ServerFirstChoiceGUI(bool isFirst) : base(GUIMainID.SERVERSTART_GUI, "ServerFirstChoiceGUI", true, true)
     {
     }
 
-    public void Init()
+    public override void Init()
     {
-        gdata = new GuiData();
-        gdata.id = GUIMainID.SERVERSTART_GUI;
-        guiRes = new GUIResource("ServerFirstChoiceGUI", true, 0, 0);
-        gdata.x = (int)guiRes.ox;
-        gdata.y = (int)guiRes.oy;
-        gdata.width = guiRes.width;
-        gdata.height = guiRes.height;
+        base.Init();
         string quickAccount = PlayerPrefs.GetString(Config.QUICK_ACCOUNT_KEY, string.Empty);
         isQuickAccount = PlayerManager.isQuickLogin || (quickAccount.Length > 0 && quickAccount == PlayerManager.strLoginAccount);
     }
 
-    public void Open()
-    {
-        gdata.isShow = true;
-    }
-
-    public void Close()
-    {
-        guiRes.Free();
-        guiRes = null;
-        gdata = null;
-    }
-
-    public void Action()
-    {
-    }
-
-    public void Draw()
-    {
-        if (gdata != null && gdata.isShow)
-        {
-            GUI.Window(gdata.id, new Rect(gdata.x, gdata.y, gdata.width, gdata.height), ShowWindow, string.Empty, GUIStyle.none);
-            GUI.BringWindowToFront(gdata.id);
-        }
-    }
-
-    private void ShowWindow(int windowID)
+    protected override void ShowWindow(int windowID)
     {
         GUI.DrawTexture(guiRes.rects[1], guiRes.images[1]);
         GUI.Label(guiRes.rects[2], "选择服务器", CommonText.str22middleStyles[0]);
@@ -91,25 +58,9 @@ public class ServerFirstChoiceGUI : IGUI
         }
     }
 
-    public int CurrentClickButton()
+    public override void GUIEvent(int eventType)
     {
-        return 0;
-    }
-
-    public void DrawHintBox(Rect targetposition, bool showme, HintType type)
-    {
-    }
-
-    public GuiData GetGUIData()
-    {
-        return gdata;
-    }
-
-    public void GUIEvent(int eventType)
-    {
-        Control.guiManager.currentGUIStatusType = eventType;
-        if (!gdata.isFocus || !Control.inputManager.GetState()) return;
-        Control.audioManager.PlayUISound("ui/sg_yx_dianji", false);
+        if (!IsClickTaken(eventType)) return;
         if (eventType == BINDING)
         {
             Control.guiManager.OpenGUI(new BindingAccountGUI());
@@ -123,10 +74,5 @@ public class ServerFirstChoiceGUI : IGUI
             ServerInfo server = MessageHandler.serverList.GetServer(eventType - SERVER);
             Control.netManager.ConnectServer(server.ip, server.port);
         }
-    }
-
-    public void SetFoucs(bool ok)
-    {
-        gdata.isFocus = ok;
     }
 }

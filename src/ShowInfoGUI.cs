@@ -3,10 +3,8 @@ using UnityEngine;
 /// <summary>
 /// 信息对话框：确定按钮关闭对话框，再执行它的事件
 /// </summary>
-public class ShowInfoGUI : IGUI
+public class ShowInfoGUI : GUIWindow
 {
-    private GUIResource guiRes;
-    private GuiData gdata;
 
     //成功的信息用白字，失败的用红字
     private bool isSuccess;
@@ -19,6 +17,7 @@ public class ShowInfoGUI : IGUI
     }
 
     public ShowInfoGUI(bool isSuccess, string text, string buttonText, IShowInfoGUIEvent guiEvent)
+        : base((int)GUIType.SHOWINFO, "ShowInfoGUI", true, true)
     {
         this.isSuccess = isSuccess;
         this.text = text;
@@ -31,43 +30,7 @@ public class ShowInfoGUI : IGUI
         this.guiEvent = guiEvent;
     }
 
-    public void Init()
-    {
-        gdata = new GuiData();
-        gdata.id = (int)GUIType.SHOWINFO;
-        guiRes = new GUIResource("ShowInfoGUI", true, 0, 0);
-        gdata.x = (int)guiRes.ox;
-        gdata.y = (int)guiRes.oy;
-        gdata.width = guiRes.width;
-        gdata.height = guiRes.height;
-    }
-
-    public void Open()
-    {
-        gdata.isShow = true;
-    }
-
-    public void Close()
-    {
-        guiRes.Free();
-        guiRes = null;
-        gdata = null;
-    }
-
-    public void Action()
-    {
-    }
-
-    public void Draw()
-    {
-        if (gdata != null && gdata.isShow)
-        {
-            GUI.Window(gdata.id, new Rect(gdata.x, gdata.y, gdata.width, gdata.height), ShowWindow, string.Empty, GUIStyle.none);
-            GUI.BringWindowToFront(gdata.id);
-        }
-    }
-
-    private void ShowWindow(int windowID)
+    protected override void ShowWindow(int windowID)
     {
         GUI.DrawTexture(guiRes.rects[1], guiRes.images[1]);
         GUI.Label(guiRes.rects[2], text, isSuccess ? CommonText.str18middleStyles[0] : CommonText.str18middleStyles[9]);
@@ -77,34 +40,13 @@ public class ShowInfoGUI : IGUI
         }
     }
 
-    public int CurrentClickButton()
+    public override void GUIEvent(int eventType)
     {
-        return 0;
-    }
-
-    public void DrawHintBox(Rect targetposition, bool showme, HintType type)
-    {
-    }
-
-    public GuiData GetGUIData()
-    {
-        return gdata;
-    }
-
-    public void GUIEvent(int eventType)
-    {
-        Control.guiManager.currentGUIStatusType = eventType;
-        if (!gdata.isFocus || !Control.inputManager.GetState()) return;
-        Control.audioManager.PlayUISound("ui/sg_yx_dianji", false);
+        if (!IsClickTaken(eventType)) return;
         Control.guiManager.CloseGUI(this);
         if (guiEvent != null)
         {
             guiEvent.DoEvent();
         }
-    }
-
-    public void SetFoucs(bool ok)
-    {
-        gdata.isFocus = ok;
     }
 }

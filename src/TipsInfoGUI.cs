@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// 计时提示：显示一段时间后自行关闭，不抢焦点
 /// </summary>
-public class TipsInfoGUI : IGUI
+public class TipsInfoGUI : GUIWindow
 {
     public enum TipsType
     {
@@ -12,9 +12,6 @@ public class TipsInfoGUI : IGUI
         THREE = 3
     }
 
-    private GUIResource guiRes;
-    private GuiData gdata;
-    private int id;
     private string text;
     private GUIStyle style = new GUIStyle();
     private float showTime;
@@ -25,8 +22,8 @@ public class TipsInfoGUI : IGUI
     }
 
     public TipsInfoGUI(EnumTipsType type, EnumTipsCloseType closeType, string text, Color color)
+        : base((int)GUIType.TIPSINFO, "TipsInfoGUI", false, false)
     {
-        this.id = (int)GUIType.TIPSINFO;
         this.text = text;
         SetColor(color);
         this.showTime = closeType == EnumTipsCloseType.TIME_SHORT ? 1.5f : (closeType == EnumTipsCloseType.TIME_LONG ? 5f : 3f);
@@ -39,8 +36,8 @@ public class TipsInfoGUI : IGUI
     }
 
     public TipsInfoGUI(int type, int warningType, string text, Color color, bool isStay)
+        : base((int)GUIType.TIPSINFO1, "TipsInfoGUI", false, false)
     {
-        this.id = (int)GUIType.TIPSINFO1;
         this.text = text;
         SetColor(color);
         this.showTime = 3f;
@@ -53,31 +50,13 @@ public class TipsInfoGUI : IGUI
         style.normal.textColor = color;
     }
 
-    public void Init()
+    public override void Open()
     {
-        gdata = new GuiData();
-        gdata.id = id;
-        guiRes = new GUIResource("TipsInfoGUI");
-        gdata.x = (int)guiRes.ox;
-        gdata.y = (int)guiRes.oy;
-        gdata.width = guiRes.width;
-        gdata.height = guiRes.height;
-    }
-
-    public void Open()
-    {
-        gdata.isShow = true;
+        base.Open();
         startTime = Time.realtimeSinceStartup;
     }
 
-    public void Close()
-    {
-        guiRes.Free();
-        guiRes = null;
-        gdata = null;
-    }
-
-    public void Action()
+    public override void Action()
     {
         if (Time.realtimeSinceStartup - startTime >= showTime)
         {
@@ -85,40 +64,9 @@ public class TipsInfoGUI : IGUI
         }
     }
 
-    public void Draw()
-    {
-        if (gdata != null && gdata.isShow)
-        {
-            GUI.Window(gdata.id, new Rect(gdata.x, gdata.y, gdata.width, gdata.height), ShowWindow, string.Empty, GUIStyle.none);
-        }
-    }
-
-    private void ShowWindow(int windowID)
+    protected override void ShowWindow(int windowID)
     {
         GUI.DrawTexture(guiRes.rects[1], guiRes.images[1]);
         GUI.Label(guiRes.rects[2], text, style);
-    }
-
-    public int CurrentClickButton()
-    {
-        return 0;
-    }
-
-    public void DrawHintBox(Rect targetposition, bool showme, HintType type)
-    {
-    }
-
-    public GuiData GetGUIData()
-    {
-        return gdata;
-    }
-
-    public void GUIEvent(int eventType)
-    {
-    }
-
-    public void SetFoucs(bool ok)
-    {
-        gdata.isFocus = ok;
     }
 }

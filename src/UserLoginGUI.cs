@@ -3,23 +3,18 @@ using UnityEngine;
 /// <summary>
 /// 登录界面：账号和密码，登录、注册、快速登录、更改密码
 /// </summary>
-public class UserLoginGUI : IGUI
+public class UserLoginGUI : GUIWindow
 {
-    private GUIResource guiRes;
-    private GuiData gdata;
-
     private string account = string.Empty;
     private string password = string.Empty;
 
-    public void Init()
+    public UserLoginGUI() : base(GUIMainID.USERLOGIN_GUI, "UserLoginGUI", true, true)
     {
-        gdata = new GuiData();
-        gdata.id = GUIMainID.USERLOGIN_GUI;
-        guiRes = new GUIResource("UserLoginGUI", true, 0, 0);
-        gdata.x = (int)guiRes.ox;
-        gdata.y = (int)guiRes.oy;
-        gdata.width = guiRes.width;
-        gdata.height = guiRes.height;
+    }
+
+    public override void Init()
+    {
+        base.Init();
 
         //填入保存的账号；没有时填入快速登录的账号和密码
         account = PlayerPrefs.GetString(Config.ACCOUNT_KEY, string.Empty);
@@ -30,32 +25,7 @@ public class UserLoginGUI : IGUI
         }
     }
 
-    public void Open()
-    {
-        gdata.isShow = true;
-    }
-
-    public void Close()
-    {
-        guiRes.Free();
-        guiRes = null;
-        gdata = null;
-    }
-
-    public void Action()
-    {
-    }
-
-    public void Draw()
-    {
-        if (gdata != null && gdata.isShow)
-        {
-            GUI.Window(gdata.id, new Rect(gdata.x, gdata.y, gdata.width, gdata.height), ShowWindow, string.Empty, GUIStyle.none);
-            GUI.BringWindowToFront(gdata.id);
-        }
-    }
-
-    private void ShowWindow(int windowID)
+    protected override void ShowWindow(int windowID)
     {
         GUI.DrawTexture(guiRes.rects[1], guiRes.images[1]);
         GUI.Label(guiRes.rects[2], "用户登录", CommonText.str22middleStyles[0]);
@@ -100,25 +70,9 @@ public class UserLoginGUI : IGUI
         }
     }
 
-    public int CurrentClickButton()
+    public override void GUIEvent(int eventType)
     {
-        return 0;
-    }
-
-    public void DrawHintBox(Rect targetposition, bool showme, HintType type)
-    {
-    }
-
-    public GuiData GetGUIData()
-    {
-        return gdata;
-    }
-
-    public void GUIEvent(int eventType)
-    {
-        Control.guiManager.currentGUIStatusType = eventType;
-        if (!gdata.isFocus || !Control.inputManager.GetState()) return;
-        Control.audioManager.PlayUISound("ui/sg_yx_dianji", false);
+        if (!IsClickTaken(eventType)) return;
         if (eventType == 1)
         {
             PlayerManager.strLoginAccount = account;
@@ -138,11 +92,6 @@ public class UserLoginGUI : IGUI
             Control.guiManager.CloseGUI(this);
             Control.guiManager.OpenGUI(new ModifyPasswordGUI());
         }
-    }
-
-    public void SetFoucs(bool ok)
-    {
-        gdata.isFocus = ok;
     }
 
     public void SetPassWord(string password)

@@ -3,52 +3,17 @@ using UnityEngine;
 /// <summary>
 /// 注册界面：账号、密码和确认密码，检查同更改密码界面
 /// </summary>
-public class UserRegisterGUI : IGUI
+public class UserRegisterGUI : GUIWindow
 {
-    private GUIResource guiRes;
-    private GuiData gdata;
-
     private string username = string.Empty;
     private string firstpassword = string.Empty;
     private string secondpassword = string.Empty;
 
-    public void Init()
-    {
-        gdata = new GuiData();
-        gdata.id = GUIMainID.USERREGISTER_GUI;
-        guiRes = new GUIResource("UserRegisterGUI", true, 0, 0);
-        gdata.x = (int)guiRes.ox;
-        gdata.y = (int)guiRes.oy;
-        gdata.width = guiRes.width;
-        gdata.height = guiRes.height;
-    }
-
-    public void Open()
-    {
-        gdata.isShow = true;
-    }
-
-    public void Close()
-    {
-        guiRes.Free();
-        guiRes = null;
-        gdata = null;
-    }
-
-    public void Action()
+    public UserRegisterGUI() : base(GUIMainID.USERREGISTER_GUI, "UserRegisterGUI", true, true)
     {
     }
 
-    public void Draw()
-    {
-        if (gdata != null && gdata.isShow)
-        {
-            GUI.Window(gdata.id, new Rect(gdata.x, gdata.y, gdata.width, gdata.height), ShowWindow, string.Empty, GUIStyle.none);
-            GUI.BringWindowToFront(gdata.id);
-        }
-    }
-
-    private void ShowWindow(int windowID)
+    protected override void ShowWindow(int windowID)
     {
         GUI.DrawTexture(guiRes.rects[1], guiRes.images[1]);
         GUI.Label(guiRes.rects[2], "注册账号", CommonText.str22middleStyles[0]);
@@ -76,25 +41,9 @@ public class UserRegisterGUI : IGUI
         }
     }
 
-    public int CurrentClickButton()
+    public override void GUIEvent(int eventType)
     {
-        return 0;
-    }
-
-    public void DrawHintBox(Rect targetposition, bool showme, HintType type)
-    {
-    }
-
-    public GuiData GetGUIData()
-    {
-        return gdata;
-    }
-
-    public void GUIEvent(int eventType)
-    {
-        Control.guiManager.currentGUIStatusType = eventType;
-        if (!gdata.isFocus || !Control.inputManager.GetState()) return;
-        Control.audioManager.PlayUISound("ui/sg_yx_dianji", false);
+        if (!IsClickTaken(eventType)) return;
         if (eventType == 1)
         {
             Control.guiManager.CloseAllGUI();
@@ -111,11 +60,6 @@ public class UserRegisterGUI : IGUI
                 Control.guiManager.OpenGUI(new TipsInfoGUI((int)TipsInfoGUI.TipsType.THREE, 2, "信息填写不正确！", false));
             }
         }
-    }
-
-    public void SetFoucs(bool ok)
-    {
-        gdata.isFocus = ok;
     }
 
     //清除账号密码
