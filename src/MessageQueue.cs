@@ -31,17 +31,17 @@ public class MessageQueue : MonoBehaviour {
 		}
 	
 		//处理接收DoReceiveData后返回的Packet
-		while(receiveQueue.Count > 0) {
+		while(receiveQueue != null && receiveQueue.Count > 0) {
 			byte[] data =(byte[])receiveQueue.Dequeue();
 			ProcessPacket(data);
 		}
 		
-		while(messageQueue.Count > 0) {
+		while(messageQueue != null && messageQueue.Count > 0) {
 			Message	msg = (Message)messageQueue.Dequeue();
 			netManager.HandlerMessage(msg);
 		}
 		
-		while(sendQueue.Count > 0) {
+		while(sendQueue != null && sendQueue.Count > 0) {
 			byte[] data = (byte[]) sendQueue.Dequeue();
 			NetManager.socketManager.Send(data);
 		}
@@ -54,17 +54,17 @@ public class MessageQueue : MonoBehaviour {
 	
 	public void PutToMessageQueue(Message msg)
 	{
-		messageQueue.Enqueue(msg);
+		messageQueue?.Enqueue(msg);
 	}
 	
 	public static void PutToSendQueue(byte[] data)
 	{
-		sendQueue.Enqueue(data);
+		sendQueue?.Enqueue(data);
 	}
 	
 	public void PutToReceiveQueue(byte[] data)
 	{
-		receiveQueue.Enqueue(data);
+		receiveQueue?.Enqueue(data);
 	}
 	
 	public void Close()

@@ -86,14 +86,14 @@ public class NetManager {
 	private void Reconnect(object source, ElapsedEventArgs e) {
 		reConnectCount ++;
 		if (reConnectCount >= 3) {
-			reconnectTimer.Stop();
+			((Timer)source).Stop();
 			reconnectTimer = null;
 			messageHandler.OnReconnect(false);
 			return;
 		}
 		
 		if (socketManager.ConnectSocket(ip, port)) {
-			reconnectTimer.Stop();
+			((Timer)source).Stop();
 			reconnectTimer = null;
 			messageHandler.OnReconnect(true);
 		}

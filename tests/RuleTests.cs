@@ -37,6 +37,12 @@ public class RuleTests
         queue.PutToReceiveQueue(spirit);
         g.Step(2);
         Assert.Equal(3, spirits());
+
+        queue.Close(); // the component stays active, and the socket may still hand on data
+        g.Step();
+        queue.PutToReceiveQueue(scene);
+        MessageQueue.PutToSendQueue(scene);
+        g.Step();
         Assert.Null(g.Thrown);
     }
 
