@@ -2405,8 +2405,8 @@ public class MessageEvents : IMessageEvent
             if (Control.gameStatus != Control.STATUS_UPDATEVER && Control.gameStatus != Control.STATUS_CHECKVER)
             {
                 ShowInfoGUI gui = new ShowInfoGUI(false, "网络重连失败！");
-                IShowInfoGUIEvent ret = new JumpToUserLogin();
-                gui.SetGUIEvent(ret);
+                IShowInfoGUIEvent guiEvent = new JumpToUserLogin();
+                gui.SetGUIEvent(guiEvent);
 
                 Control.guiManager.OpenGUI(gui);
             }
@@ -2429,8 +2429,8 @@ public class MessageEvents : IMessageEvent
                 case 0:
                     Control.gameStatus = Control.STATUS_LOGIN;
                     ShowInfoGUI gui = new ShowInfoGUI(true, "恭喜您！注册成功！");
-                    IShowInfoGUIEvent ret2 = new RegisterSuccessInfo();
-                    gui.SetGUIEvent(ret2);
+                    IShowInfoGUIEvent guiEvent = new RegisterSuccessInfo();
+                    gui.SetGUIEvent(guiEvent);
 
                     Control.guiManager.OpenGUI(gui);
                     break;
@@ -2486,8 +2486,8 @@ public class MessageEvents : IMessageEvent
                 // Otherwise the client falls back to the logo status.
                 if (Control.guiManager.FindGUI(GUIMainID.USERLOGIN_GUI) != null)
                 {
-                    UserLoginGUI gui3 = (UserLoginGUI)Control.guiManager.FindGUI(GUIMainID.USERLOGIN_GUI);
-                    gui3.SetPassWord("");
+                    UserLoginGUI loginGUI = (UserLoginGUI)Control.guiManager.FindGUI(GUIMainID.USERLOGIN_GUI);
+                    loginGUI.SetPassWord("");
                 }
                 else
                 {
@@ -2612,16 +2612,16 @@ public class MessageEvents : IMessageEvent
 
                     if (Control.guiManager.FindGUI(GUIMainID.MODIFYPASSWORD_GUI) != null)
                     {
-                        ModifyPasswordGUI gui5 = (ModifyPasswordGUI)Control.guiManager.FindGUI(GUIMainID.MODIFYPASSWORD_GUI);
-                        account = gui5.GetUserAndPwd();
+                        ModifyPasswordGUI modifyPasswordGUI = (ModifyPasswordGUI)Control.guiManager.FindGUI(GUIMainID.MODIFYPASSWORD_GUI);
+                        account = modifyPasswordGUI.GetUserAndPwd();
                     }
 
-                    ShowInfoGUI gui44 = new ShowInfoGUI(true, "恭喜您更改密码成功！");
+                    ShowInfoGUI gui = new ShowInfoGUI(true, "恭喜您更改密码成功！");
                     // Only the account is saved. The password goes in as empty.
-                    IShowInfoGUIEvent ret7 = new SaveAccountAndPwd(1, account[0], string.Empty);
-                    gui44.SetGUIEvent(ret7);
+                    IShowInfoGUIEvent guiEvent = new SaveAccountAndPwd(1, account[0], string.Empty);
+                    gui.SetGUIEvent(guiEvent);
 
-                    Control.guiManager.OpenGUI(gui44);
+                    Control.guiManager.OpenGUI(gui);
                     break;
                 case -1:
                     ret = "账号或密码错误！";
@@ -2663,8 +2663,8 @@ public class MessageEvents : IMessageEvent
 
                     if (Control.guiManager.FindGUI(GUIMainID.BINDINGACCOUNT_GUI) != null)
                     {
-                        BindingAccountGUI gui6 = (BindingAccountGUI)Control.guiManager.FindGUI(GUIMainID.BINDINGACCOUNT_GUI);
-                        gui6.UpdateToShow(1);
+                        BindingAccountGUI bindingGUI = (BindingAccountGUI)Control.guiManager.FindGUI(GUIMainID.BINDINGACCOUNT_GUI);
+                        bindingGUI.UpdateToShow((int)BindingInfoType.PHONE_BIND);
                     }
                     break;
                 case 1:
@@ -2672,8 +2672,8 @@ public class MessageEvents : IMessageEvent
 
                     if (Control.guiManager.FindGUI(GUIMainID.BINDINGACCOUNT_GUI) != null)
                     {
-                        BindingAccountGUI gui7 = (BindingAccountGUI)Control.guiManager.FindGUI(GUIMainID.BINDINGACCOUNT_GUI);
-                        gui7.UpdateToShow(2);
+                        BindingAccountGUI bindingGUI = (BindingAccountGUI)Control.guiManager.FindGUI(GUIMainID.BINDINGACCOUNT_GUI);
+                        bindingGUI.UpdateToShow((int)BindingInfoType.EMAIL_BIND);
                     }
                     break;
                 case -1:
@@ -2765,17 +2765,17 @@ public class MessageEvents : IMessageEvent
                     string account = msg.GetString();
                     string pwd = msg.GetString();
 
-                    ShowInfoGUI gui8 = new ShowInfoGUI(true, "恭喜更改账号密码成功！");
-                    IShowInfoGUIEvent ret8 = new SaveAccountAndPwd(2, account, pwd);
-                    gui8.SetGUIEvent(ret8);
-                    Control.guiManager.OpenGUI(gui8);
+                    ShowInfoGUI gui = new ShowInfoGUI(true, "恭喜更改账号密码成功！");
+                    IShowInfoGUIEvent guiEvent = new SaveAccountAndPwd(2, account, pwd);
+                    gui.SetGUIEvent(guiEvent);
+                    Control.guiManager.OpenGUI(gui);
 
                     // The register screen is cleared only if it is open. The quick-login flag is
                     // dropped because the account now has its own credentials.
                     if (Control.guiManager.FindGUI(GUIMainID.USERREGISTER_GUI) != null)
                     {
-                        UserRegisterGUI gui9 = (UserRegisterGUI)Control.guiManager.FindGUI(GUIMainID.USERREGISTER_GUI);
-                        gui9.ClearEditContent();
+                        UserRegisterGUI registerGUI = (UserRegisterGUI)Control.guiManager.FindGUI(GUIMainID.USERREGISTER_GUI);
+                        registerGUI.ClearEditContent();
                     }
 
                     PlayerManager.isQuickLogin = false;
@@ -2868,8 +2868,8 @@ public class MessageEvents : IMessageEvent
                 // not a timed tip.
                 case -5:
                     ShowInfoGUI gui = new ShowInfoGUI(false, "连接超时！");
-                    IShowInfoGUIEvent gui2 = new JumpToUserLogin();
-                    gui.SetGUIEvent(gui2);
+                    IShowInfoGUIEvent guiEvent = new JumpToUserLogin();
+                    gui.SetGUIEvent(guiEvent);
                     Control.guiManager.OpenGUI(gui);
                     break;
             }
@@ -2944,8 +2944,8 @@ public class MessageEvents : IMessageEvent
         if (ret != null)
         {
             ShowInfoGUI gui = new ShowInfoGUI(false, ret);
-            IShowInfoGUIEvent ret2 = new QuitAccount();
-            gui.SetGUIEvent(ret2);
+            IShowInfoGUIEvent guiEvent = new QuitAccount();
+            gui.SetGUIEvent(guiEvent);
             Control.guiManager.OpenGUI(gui);
         }
     }
@@ -3153,15 +3153,15 @@ public class MessageEvents : IMessageEvent
         if (Config.CHANNEL_PAY == Config.CHANNEL_QQ)
         {
             Message msg = new Message();
-            string c = ip + ":" + port.ToString();
+            string host = ip + ":" + port.ToString();
             // For example, host h and port 8000 give "tgw_l7_forward\r\nHost:h:8000\r\n\r\n". The
             // blank line ends the header.
-            string t = "tgw_l7_forward\r\nHost:" + c + "\r\n\r\n";
-            msg.PutString(t);
+            string header = "tgw_l7_forward\r\nHost:" + host + "\r\n\r\n";
+            msg.PutString(header);
             msg.Send();
             msg = null;
-            c = null;
-            t = null;
+            host = null;
+            header = null;
         }
     }
 
