@@ -588,38 +588,38 @@ public class MessageHandler {
 		Message msg = new Message(C2S_SELECT_SERVER);
 		msg.PutByte((byte)severID);
 		msg.PutInt(1);
-		string [] fitft = new string[5];
+		string [] defaultInfo = new string[5];
 		
-		fitft[0] = "2.3";
-		fitft[1] = "wifi";
-		fitft[2] = "wcdma";
-		fitft[3] = "cmcc";
-		fitft[4] = "cn";
+		defaultInfo[0] = "2.3";
+		defaultInfo[1] = "wifi";
+		defaultInfo[2] = "wcdma";
+		defaultInfo[3] = "cmcc";
+		defaultInfo[4] = "cn";
 		
-		string[] deveciceInfo = DeviceInterface.GetDeveiceInfo();
+		string[] deviceInfo = DeviceInterface.GetDeveiceInfo();
 		//硬件信息
 		msg.PutString(SystemInfo.deviceName);
 		msg.PutString(SystemInfo.operatingSystem);
 		msg.PutString(SystemInfo.deviceType.ToString());
 		msg.PutString("android os");
 		msg.PutString(SystemInfo.deviceModel);
-		if (deveciceInfo[0] == null) deveciceInfo[0] = fitft[0];
-		msg.PutString(deveciceInfo[0]);//os版本
+		if (deviceInfo[0] == null) deviceInfo[0] = defaultInfo[0];
+		msg.PutString(deviceInfo[0]);//os版本
 		msg.PutString(Screen.width+"*"+Screen.height);
 		msg.PutString(DeviceInterface.IsJailbroken());
-		if (deveciceInfo[1] == null) deveciceInfo[1] = fitft[1];
-		msg.PutString(deveciceInfo[1]);//网络状态 填 wifi wcdma cmcc cn
-		if (deveciceInfo[2] == null) deveciceInfo[2] = fitft[2];
-		msg.PutString(deveciceInfo[2]);//网络提供商 填 cmcc  cucd  ctel
-		if (deveciceInfo[3] == null) deveciceInfo[3] = fitft[3];
-		msg.PutString(deveciceInfo[3]);//网络运营商 填 cmcc  cucd  ctel
-		if (deveciceInfo[4] == null) deveciceInfo[4] = fitft[4];
-		msg.PutString(deveciceInfo[4]);//国家填 cn
+		if (deviceInfo[1] == null) deviceInfo[1] = defaultInfo[1];
+		msg.PutString(deviceInfo[1]);//网络状态 填 wifi wcdma cmcc cn
+		if (deviceInfo[2] == null) deviceInfo[2] = defaultInfo[2];
+		msg.PutString(deviceInfo[2]);//网络提供商 填 cmcc  cucd  ctel
+		if (deviceInfo[3] == null) deviceInfo[3] = defaultInfo[3];
+		msg.PutString(deviceInfo[3]);//网络运营商 填 cmcc  cucd  ctel
+		if (deviceInfo[4] == null) deviceInfo[4] = defaultInfo[4];
+		msg.PutString(deviceInfo[4]);//国家填 cn
 		
 		msg.PutString(Config.CHANNEL);
 		
-		deveciceInfo = null;
-		fitft = null;
+		deviceInfo = null;
+		defaultInfo = null;
 		
 		msg.Send();
 		msg = null;
