@@ -172,19 +172,19 @@ public class ModifyNamePostGUI : IGUI
                 // Layout rects are in window coordinates; subtracting the board origin turns them
                 // into group-local ones. Example: board at y 100, row 30 tall, row 2: offset 60 -
                 // 100 = -40 added to the label's y.
-                float newHeight = i * guiRes.rects[(int)Rects.VALUE_1].height - guiRes.rects[(int)Rects.VALUE_0].y;
-                float newWidth = 0 - guiRes.rects[(int)Rects.VALUE_0].x;
-                GUI.Label(new Rect(guiRes.rects[(int)Rects.LABEL_2].x + newWidth, guiRes.rects[(int)Rects.LABEL_2].y + newHeight,
+                float offsetY = i * guiRes.rects[(int)Rects.VALUE_1].height - guiRes.rects[(int)Rects.VALUE_0].y;
+                float offsetX = 0 - guiRes.rects[(int)Rects.VALUE_0].x;
+                GUI.Label(new Rect(guiRes.rects[(int)Rects.LABEL_2].x + offsetX, guiRes.rects[(int)Rects.LABEL_2].y + offsetY,
                     guiRes.rects[(int)Rects.LABEL_2].width, guiRes.rects[(int)Rects.LABEL_2].height), PlayerManager.lModifyNameRecord[i].strType + ":" + PlayerManager.lModifyNameRecord[i].strOldName, CommonText.str18leftStyles[0]);
 
-                GUI.Label(new Rect(guiRes.rects[(int)Rects.LABEL_3].x + newWidth, guiRes.rects[(int)Rects.LABEL_3].y + newHeight,
+                GUI.Label(new Rect(guiRes.rects[(int)Rects.LABEL_3].x + offsetX, guiRes.rects[(int)Rects.LABEL_3].y + offsetY,
                     guiRes.rects[(int)Rects.LABEL_3].width, guiRes.rects[(int)Rects.LABEL_3].height), "更名为", CommonText.str18leftStyles[14]);
 
-                GUI.Label(new Rect(guiRes.rects[(int)Rects.LABEL_4].x + newWidth, guiRes.rects[(int)Rects.LABEL_4].y + newHeight,
+                GUI.Label(new Rect(guiRes.rects[(int)Rects.LABEL_4].x + offsetX, guiRes.rects[(int)Rects.LABEL_4].y + offsetY,
                     guiRes.rects[(int)Rects.LABEL_4].width, guiRes.rects[(int)Rects.LABEL_4].height), PlayerManager.lModifyNameRecord[i].strNewName, CommonText.str18leftStyles[10]);
 
 
-                GUI.DrawTexture(new Rect(guiRes.rects[(int)Rects.TEXTURE_26].x + newWidth, guiRes.rects[(int)Rects.TEXTURE_26].y + newHeight,
+                GUI.DrawTexture(new Rect(guiRes.rects[(int)Rects.TEXTURE_26].x + offsetX, guiRes.rects[(int)Rects.TEXTURE_26].y + offsetY,
                                    guiRes.rects[(int)Rects.TEXTURE_26].width, guiRes.rects[(int)Rects.TEXTURE_26].height), guiRes.images[(int)Images.LINE_2]);
             }
             GUI.EndGroup();
@@ -289,7 +289,7 @@ public class ModifyNamePostGUI : IGUI
 
             if (count != 1)
             {
-                Control.guiManager.OpenGUI(new TipsInfoGUI((int)TipsInfoGUI.TipsType.THREE, 2, "每次只能修改一种名称，且要保证您的输入是正确的！", CommonText.textColors[9], false));
+                Control.guiManager.OpenGUI(new TipsInfoGUI((int)TipsInfoGUI.TipsType.THREE, (int)WarningInfoType.ERROR, "每次只能修改一种名称，且要保证您的输入是正确的！", CommonText.textColors[9], false));
             }
             else
             {
@@ -299,42 +299,42 @@ public class ModifyNamePostGUI : IGUI
                 {
                     // The rename is sent only after the player confirms in the QuestionGUI, which
                     // carries this request.
-                    ModifyNameQuestion eventM = new ModifyNameQuestion();
-                    eventM.SetData((int)NameType.USER, this.userName);
+                    ModifyNameQuestion questionEvent = new ModifyNameQuestion();
+                    questionEvent.SetData((int)NameType.USER, this.userName);
 
                     string question = string.Format("改名是一件大事，确定将角色名称修改为：\n{0}？", this.userName);
-                    QuestionGUI gui = new QuestionGUI(question, eventM);
+                    QuestionGUI gui = new QuestionGUI(question, questionEvent);
                     Control.guiManager.OpenGUI(gui);
                 }
                 else if (userName.Length > 0)
                 {
-                    Control.guiManager.OpenGUI(new TipsInfoGUI((int)TipsInfoGUI.TipsType.THREE, 1, "角色名称长度不符或存在非法字符！", CommonText.textColors[9], false));
+                    Control.guiManager.OpenGUI(new TipsInfoGUI((int)TipsInfoGUI.TipsType.THREE, (int)WarningInfoType.WARNING, "角色名称长度不符或存在非法字符！", CommonText.textColors[9], false));
                 }
                 else if (isZhanDuiTrue)
                 {
-                    ModifyNameQuestion eventM = new ModifyNameQuestion();
-                    eventM.SetData((int)NameType.ZHANDUI, this.zhanduiName);
+                    ModifyNameQuestion questionEvent = new ModifyNameQuestion();
+                    questionEvent.SetData((int)NameType.ZHANDUI, this.zhanduiName);
 
                     string question = string.Format("改名是一件大事，确定将战队名称修改为：\n{0}？", this.zhanduiName);
-                    QuestionGUI gui = new QuestionGUI(question, eventM);
+                    QuestionGUI gui = new QuestionGUI(question, questionEvent);
                     Control.guiManager.OpenGUI(gui);
                 }
                 else if (zhanduiName.Length > 0)
                 {
-                    Control.guiManager.OpenGUI(new TipsInfoGUI((int)TipsInfoGUI.TipsType.THREE, 1, "战队名称长度不符或存在非法字符！", CommonText.textColors[9], false));
+                    Control.guiManager.OpenGUI(new TipsInfoGUI((int)TipsInfoGUI.TipsType.THREE, (int)WarningInfoType.WARNING, "战队名称长度不符或存在非法字符！", CommonText.textColors[9], false));
                 }
                 else if (isJunTuanTrue)
                 {
-                    ModifyNameQuestion eventM = new ModifyNameQuestion();
-                    eventM.SetData((int)NameType.JUNTUAN, this.juntuanName);
+                    ModifyNameQuestion questionEvent = new ModifyNameQuestion();
+                    questionEvent.SetData((int)NameType.JUNTUAN, this.juntuanName);
 
                     string question = string.Format("改名是一件大事，确定将军团名称修改为：\n{0}？", this.juntuanName);
-                    QuestionGUI gui = new QuestionGUI(question, eventM);
+                    QuestionGUI gui = new QuestionGUI(question, questionEvent);
                     Control.guiManager.OpenGUI(gui);
                 }
                 else if (juntuanName.Length > 0)
                 {
-                    Control.guiManager.OpenGUI(new TipsInfoGUI((int)TipsInfoGUI.TipsType.THREE, 1, "军团名称长度不符或存在非法字符！", CommonText.textColors[9], false));
+                    Control.guiManager.OpenGUI(new TipsInfoGUI((int)TipsInfoGUI.TipsType.THREE, (int)WarningInfoType.WARNING, "军团名称长度不符或存在非法字符！", CommonText.textColors[9], false));
                 }
             }
         }

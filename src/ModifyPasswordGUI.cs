@@ -227,8 +227,8 @@ public class ModifyPasswordGUI : IGUI
             // Everything is closed first so the login screen opens alone, with nothing left behind
             // it.
             Control.guiManager.CloseAllGUI();
-            UserLoginGUI qlGUI = new UserLoginGUI();
-            Control.guiManager.OpenGUI(qlGUI);            
+            UserLoginGUI loginGUI = new UserLoginGUI();
+            Control.guiManager.OpenGUI(loginGUI);            
         }
         else if (eventType == 2)
         {
@@ -240,7 +240,7 @@ public class ModifyPasswordGUI : IGUI
                 // format check passed.
                 if (oldpassword == firstpassword)
                 {
-                    Control.guiManager.OpenGUI(new TipsInfoGUI((int)TipsInfoGUI.TipsType.THREE, 2, "新密码和原密码相同，请重新设定！",false));
+                    Control.guiManager.OpenGUI(new TipsInfoGUI((int)TipsInfoGUI.TipsType.THREE, (int)WarningInfoType.ERROR, "新密码和原密码相同，请重新设定！",false));
                 }
                 else
                 {
@@ -249,7 +249,7 @@ public class ModifyPasswordGUI : IGUI
             }
             else
             {
-                Control.guiManager.OpenGUI(new TipsInfoGUI((int)TipsInfoGUI.TipsType.THREE, 2, "信息填写不正确！", false));
+                Control.guiManager.OpenGUI(new TipsInfoGUI((int)TipsInfoGUI.TipsType.THREE, (int)WarningInfoType.ERROR, "信息填写不正确！", false));
             }
 
 
@@ -269,9 +269,7 @@ public class ModifyPasswordGUI : IGUI
     /// </summary>
     public string[] GetUserAndPwd()
     {
-        string _username = this.username;
-        string _firstpassword = this.firstpassword;
-        string[] result = new string[] { _username, _firstpassword };
+        string[] result = new string[] { this.username, this.firstpassword };
 
         username = string.Empty;
         oldpassword = string.Empty;
