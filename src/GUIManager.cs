@@ -48,18 +48,13 @@ public class GUIManager
     }
 
     //关闭当前界面
-    public void CloseGUI2()
+    public void CloseCurrentGUI()
     {
         IGUI gui = GetCurrentGUI();
         if (gui != null)
         {
             CloseGUI(gui);
         }
-    }
-
-    public void CloseGUI2(int id)
-    {
-        CloseGUI(id);
     }
 
     public IGUI FindGUI(int id)

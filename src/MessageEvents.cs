@@ -2396,7 +2396,7 @@ public class MessageEvents : IMessageEvent
             SendFirstMsg();
             Control.messageHandler.HeardPacket();
             Control.sceneManager.isTimeScale = true;
-            Control.guiManager.CloseGUI2(GUIMainID.NETWORKREQ_GUI);
+            Control.guiManager.CloseGUI(GUIMainID.NETWORKREQ_GUI);
             Control.guiManager.OpenGUI(new TipsInfoGUI(EnumTipsType.M, EnumTipsCloseType.TIME_SHORT, "网络重连成功！"));
         }
         else
@@ -2580,7 +2580,7 @@ public class MessageEvents : IMessageEvent
     {
         PlayerManager.strBindingPhone = bindingphone;
         PlayerManager.strBindingEmail = bindingemail;
-        Control.guiManager.CloseGUI2();
+        Control.guiManager.CloseCurrentGUI();
         ServerFirstChoiceGUI gui = new ServerFirstChoiceGUI(true);
         Control.guiManager.OpenGUI(gui);
 
