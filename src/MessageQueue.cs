@@ -3,7 +3,6 @@ using System.Collections;
 using System.IO;
 using System;
 using System.Collections.Generic;
-using System.Collections;
 
 public class MessageQueue : MonoBehaviour {
 	private Queue messageQueue;

@@ -71,7 +71,7 @@ public partial class PlayerManager
     {
         if (isreq)
         {
-            Message req = new Message((short)(MessageType.PLAYERMODIFYNAMELIST_SYN - 10000));
+            Message req = new Message(MessageType.PLAYERMODIFYNAMELIST_SYN - 10000);
             req.Send();
             MessageHandler.EnableSendingStatus(MessageType.PLAYERMODIFYNAMELIST_SYN);
         }
