@@ -4,11 +4,11 @@ using System.Net.Sockets;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The twenty jobs of DESIGN.md section 6, each started the way a person starts it.</summary>
-public class JobTests
+/// <summary>What a player does, each started the way a person starts it.</summary>
+public class FeatureTests
 {
     [Fact]
-    public void Job01_Start_ShowsTheLoginScreenWithTheSavedAccount()
+    public void Start_ShowsTheLoginScreenWithTheSavedAccount()
     {
         using Game g = new Game(false);
         PlayerPrefs.SetString(Config.ACCOUNT_KEY, "saved001");
@@ -21,7 +21,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job02_Register_UdpAndHttp_SuccessDialogAndErrorTips()
+    public void Register_UdpAndHttp_SuccessDialogAndErrorTips()
     {
         using Game g = new Game();
         g.Press("注册");
@@ -60,7 +60,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job03_LogIn_WrongPasswordClearsIt_BanText_ThenServerChoice()
+    public void LogIn_WrongPasswordClearsIt_BanText_ThenServerChoice()
     {
         using Game g = new Game();
         g.Ask(100, "player01", "pass1234", "0");
@@ -83,7 +83,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job04_QuickLogin_ConnectsToTheServerTheReplyNames()
+    public void QuickLogin_ConnectsToTheServerTheReplyNames()
     {
         using Game g = new Game();
         g.Press("快速登录");
@@ -95,7 +95,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job05_ChannelLogins_FindPassword_Logout_PublicCalls()
+    public void ChannelLogins_FindPassword_Logout_PublicCalls()
     {
         using Game g = new Game();
         Control.messageHandler.ChannelLogin(1, "abc", "", "", false);
@@ -119,7 +119,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job06_ChangePassword_ChecksSendAndSavesTheAccount()
+    public void ChangePassword_ChecksSendAndSavesTheAccount()
     {
         using Game g = new Game();
         g.Ask(100, "changer1", "oldpass1", "0");
@@ -146,7 +146,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job07_BindPhoneAndEmail_ChecksSendAndFieldTurnsIntoLabel()
+    public void BindPhoneAndEmail_ChecksSendAndFieldTurnsIntoLabel()
     {
         using Game g = new Game();
         g.Ask(100, "binder01", "pass1234", "0");
@@ -173,7 +173,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job08_NameTheQuickAccount_ChecksSendAndSavesIt()
+    public void NameTheQuickAccount_ChecksSendAndSavesIt()
     {
         using Game g = new Game();
         Message quick = g.Ask(106, "", "", "0");
@@ -199,7 +199,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job09_EnterServer_TimeSyncThenSelectServerThenInGame()
+    public void EnterServer_TimeSyncThenSelectServerThenInGame()
     {
         using Game g = new Game();
         g.EnterGame("entrant1");
@@ -213,7 +213,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job10_ConnectionLost_IndicatorInputOff_ReconnectOrGiveUp()
+    public void ConnectionLost_IndicatorInputOff_ReconnectOrGiveUp()
     {
         using Game g = new Game();
         g.EnterGame("lostconn1");
@@ -236,7 +236,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job11_LoginServerClosed_ConnectionRefused_GameServerClosed_Dialogs()
+    public void LoginServerClosed_ConnectionRefused_GameServerClosed_Dialogs()
     {
         using Game g = new Game(false);
         g.LogIn("nobody01");
@@ -265,7 +265,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job12_LoggedOutAndLoggedInElsewhere_Dialogs()
+    public void LoggedOutAndLoggedInElsewhere_Dialogs()
     {
         using Game g = new Game();
         g.EnterGame("kicked01");
@@ -280,7 +280,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job13_PacketsSplitOrJoinedOnTheWire_ReadWhole()
+    public void PacketsSplitOrJoinedOnTheWire_ReadWhole()
     {
         using Game g = new Game(false);
         TcpListener listener = new TcpListener(IPAddress.Loopback, g.Tcp);
@@ -307,7 +307,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job14_EachGameMessageReachesItsSystem_GuideSeesEveryType()
+    public void EachGameMessageReachesItsSystem_GuideSeesEveryType()
     {
         using Game g = new Game();
         g.EnterGame("router01");
@@ -333,7 +333,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job15_RequestInFlightShowsIndicator_UnansweredTimesOut()
+    public void RequestInFlightShowsIndicator_UnansweredTimesOut()
     {
         using Game g = new Game(false);
         using UdpClient silent = new UdpClient(new IPEndPoint(IPAddress.Loopback, g.Udp)); // never answers
@@ -346,7 +346,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job16_PayOrderPerChannel_PayNotice_ReceiptCheckUnpaid()
+    public void PayOrderPerChannel_PayNotice_ReceiptCheckUnpaid()
     {
         using Game g = new Game();
         g.EnterGame("payer001");
@@ -382,7 +382,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job17_ChannelServerLookup_HandedToTheDeviceBridge()
+    public void ChannelServerLookup_HandedToTheDeviceBridge()
     {
         using Game g = new Game();
         g.EnterGame("channel1");
@@ -393,7 +393,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job18_AutoFightSettings_NumberPad_Refine_StartStop()
+    public void AutoFightSettings_NumberPad_Refine_StartStop()
     {
         using Game g = new Game();
         g.EnterGame("fighter1");
@@ -428,7 +428,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job19_RenameBoard_ListRefreshRenameWithChecksAndScroll()
+    public void RenameBoard_ListRefreshRenameWithChecksAndScroll()
     {
         using Game g = new Game();
         g.EnterGame("renamer1");
@@ -471,7 +471,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job20_BornAndActorCreation_SetTheLoadStatus()
+    public void BornAndActorCreation_SetTheLoadStatus()
     {
         using Game g = new Game(false);
         MessageEvents events = new MessageEvents(g.Control);
