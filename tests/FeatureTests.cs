@@ -371,7 +371,7 @@ public class FeatureTests
         Assert.True(g.ServerSaid("4109 receipt check order9 -> -1 (unpaid)"));
         g.Press("确定");
 
-        Message paid = new Message((short)MessageType.PLAYERNOTIFYPAY_SYN);
+        Message paid = new Message(MessageType.PLAYERNOTIFYPAY_SYN);
         paid.PutShort(0);
         paid.PutShort(1);
         paid.PutInt(300);

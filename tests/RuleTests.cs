@@ -63,7 +63,7 @@ public class RuleTests
     [Fact]
     public void Rule_Message_RoundTripOfEachType()
     {
-        Message m = new Message((short)1234);
+        Message m = new Message(1234);
         m.PutByte(200);
         m.PutShort(-2);
         m.PutInt(int.MinValue);
